@@ -42,6 +42,7 @@ namespace AlsaTra.Utils.Tests
             Assert.True(Config.ReadBool("Flag"));
             Assert.Equal(42, Config.ReadInt("Number"));
             Assert.Equal(2.5, Config.ReadDouble("Ratio"));
+            Assert.Equal(-0.5, Config.ReadDouble("Below"));
             Assert.Equal(new DateTime(2024, 3, 15), Config.ReadDateTime("Date"));
 
             Assert.Null(Config.ReadString("Missing"));

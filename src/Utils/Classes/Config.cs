@@ -37,7 +37,7 @@ namespace AlsaTra.Utils
         public static double ReadDouble(string val)
         {
             double result;
-            double.TryParse(ReadString(val), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out result);
+            double.TryParse(ReadString(val), NumberStyles.Integer | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out result);
             return result;
         }
 
