@@ -10,7 +10,7 @@ namespace AlsaTra.Utils
 
             for (int i = 0; i < 32; i++)
             {
-                if ((wmask & (uint)1) == 1)
+                if ((wmask & 1) == 1)
                     count++;
 
                 wmask >>= 1;
@@ -25,7 +25,7 @@ namespace AlsaTra.Utils
 
             for (int i = 0; i < 32; i++)
             {
-                if ((mask & (uint)1) == 1)
+                if ((mask & 1) == 1)
                     result[count++] = (char)('a' + i);
 
                 mask >>= 1;
